@@ -368,7 +368,10 @@ namespace OEMInfoSet
 						logBox.AppendText(Environment.NewLine + "Failed writing to file, permissions issue?");
 					}
 				}
-				// This step runs whether the answer above was Yes or No.
+				if(messageresultYN != DialogResult.Yes)
+				{
+					return;
+				}
 				if(oemImagePanel.BackgroundImage != null)
 				{
 					try

@@ -246,5 +246,18 @@ namespace OEMInfoSet.Tests
 			CollectionAssert.AreEqual(new[] {"Error"}, captions);
 			Assert.IsFalse(File.Exists(Ini));
 		}
+
+		[Test]
+		public void SaveAnsweredNoChangesNeitherSystemFile()
+		{
+			File.WriteAllLines(Ini, SystemInfo);
+			Picture(Logo, 30, 20, ImageFormat.Bmp);
+			Start();
+			Find("vendorTextBox").Text = "Other";
+			Click("clearImageButton");
+			Click("saveButton", "No");
+			CollectionAssert.AreEqual(SystemInfo, File.ReadAllLines(Ini));
+			Assert.IsTrue(File.Exists(Logo));
+		}
 	}
 }
