@@ -333,14 +333,11 @@ namespace OEMInfoSet
 						newOEMInfo.Add("[General]");
 						newOEMInfo.Add("Manufacturer=" + vendorTextBox.Text);
 					}
-					if(modelTextBox.Text != string.Empty)
-					{
-						newOEMInfo.Add("Model=" + modelTextBox.Text);
-					}
+					newOEMInfo.Add("Model=" + modelTextBox.Text);
 					if(supportTextBox.Text != string.Empty)
 					{
-						// The blank line keeps "[Support Information]" at index 4 when Model is
-						// present, which is where both loaders look for it.
+						// The blank line keeps "[Support Information]" at index 4, which is where
+						// both loaders look for it.
 						newOEMInfo.Add(string.Empty);
 						newOEMInfo.Add("[Support Information]");
 						int currentLine = 1;

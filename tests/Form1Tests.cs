@@ -259,5 +259,18 @@ namespace OEMInfoSet.Tests
 			CollectionAssert.AreEqual(SystemInfo, File.ReadAllLines(Ini));
 			Assert.IsTrue(File.Exists(Logo));
 		}
+
+		[Test]
+		public void SaveWithoutModelLoadsBackWhole()
+		{
+			Start();
+			Find("vendorTextBox").Text = "Acme";
+			Find("supportTextBox").Text = "Call us";
+			Click("saveButton", "Yes");
+			form.Dispose();
+			Start();
+			Assert.AreEqual("Acme", Find("vendorTextBox").Text);
+			CollectionAssert.AreEqual(new[] {"Call us", ""}, ((TextBox)Find("supportTextBox")).Lines);
+		}
 	}
 }
