@@ -341,8 +341,15 @@ namespace OEMInfoSet
 						newOEMInfo.Add(string.Empty);
 						newOEMInfo.Add("[Support Information]");
 						int currentLine = 1;
-						foreach(string str in supportTextBox.Lines)
+						string[] supportLines = supportTextBox.Lines;
+						foreach(string str in supportLines)
 						{
+							// The loaders end every line with a newline, so the empty last line
+							// that leaves is not written.
+							if(currentLine == supportLines.Length && str == string.Empty)
+							{
+								break;
+							}
 							// Numbering starts at 1 to match the loaders' counter.
 							newOEMInfo.Add("Line" + currentLine + "=" + str);
 							currentLine++;

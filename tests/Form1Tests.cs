@@ -272,5 +272,14 @@ namespace OEMInfoSet.Tests
 			Assert.AreEqual("Acme", Find("vendorTextBox").Text);
 			CollectionAssert.AreEqual(new[] {"Call us", ""}, ((TextBox)Find("supportTextBox")).Lines);
 		}
+
+		[Test]
+		public void SaveOfUnchangedInfoWritesTheSameLines()
+		{
+			File.WriteAllLines(Ini, SystemInfo);
+			Start();
+			Click("saveButton", "Yes");
+			CollectionAssert.AreEqual(SystemInfo, File.ReadAllLines(Ini));
+		}
 	}
 }
