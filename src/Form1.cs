@@ -151,32 +151,28 @@ namespace OEMInfoSet
 		}
 
 		/// <summary>
-		/// Offered only when the system logo exists, yet it writes whatever image the panel
-		/// currently holds.
+		/// Writes whatever image the panel currently holds.
 		/// </summary>
 		void saveImageButton_Click(object sender, EventArgs e)
 		{
-			if(File.Exists(Environment.SystemDirectory + "\\OEMLogo.bmp"))
+			SaveFileDialog saveImageDialog = new SaveFileDialog();
+			saveImageDialog.Filter = "Bitmap Image|*.bmp|All Files|*.*";
+			saveImageDialog.Title = "Save the OEM Bitmap File";
+			saveImageDialog.FileName = "OEMLogo.bmp";
+			DialogResult imageResult = saveImageDialog.ShowDialog();
+			if(imageResult == DialogResult.OK && saveImageDialog.FileName != "")
 			{
-				SaveFileDialog saveImageDialog = new SaveFileDialog();
-				saveImageDialog.Filter = "Bitmap Image|*.bmp|All Files|*.*";
-				saveImageDialog.Title = "Save the OEM Bitmap File";
-				saveImageDialog.FileName = "OEMLogo.bmp";
-				DialogResult imageResult = saveImageDialog.ShowDialog();
-				if(imageResult == DialogResult.OK && saveImageDialog.FileName != "")
+				try
 				{
-					try
-					{
-						FileStream imgSaveAddress;
-						imgSaveAddress = (FileStream)saveImageDialog.OpenFile();
-						oemImagePanel.BackgroundImage.Save(imgSaveAddress, ImageFormat.Bmp);
-						logBox.AppendText(Environment.NewLine + "Saved " + saveImageDialog.FileName);
-						imgSaveAddress.Close();
-					}
-					catch
-					{
-						logBox.AppendText(Environment.NewLine + "Error while saving.");
-					}
+					FileStream imgSaveAddress;
+					imgSaveAddress = (FileStream)saveImageDialog.OpenFile();
+					oemImagePanel.BackgroundImage.Save(imgSaveAddress, ImageFormat.Bmp);
+					logBox.AppendText(Environment.NewLine + "Saved " + saveImageDialog.FileName);
+					imgSaveAddress.Close();
+				}
+				catch
+				{
+					logBox.AppendText(Environment.NewLine + "Error while saving.");
 				}
 			}
 		}

@@ -190,6 +190,25 @@ namespace OEMInfoSet.Tests
 		}
 
 		[Test]
+		public void SavePictureWritesThePanelAsBmpWithoutASystemLogo()
+		{
+			Picture("in.png", 30, 20, ImageFormat.Png);
+			Start();
+			Click("loadImageButton", "in.png");
+			Click("saveImageButton", "out.bmp");
+			Assert.AreEqual("BM", File.ReadAllText("out.bmp").Substring(0, 2));
+			Assert.AreEqual(new Size(30, 20), PictureSize("out.bmp"));
+		}
+
+		[Test]
+		public void SavePictureOfAnEmptyPanelLogsTheError()
+		{
+			Start();
+			Click("saveImageButton", "out.bmp");
+			StringAssert.EndsWith("Error while saving.", Find("logBox").Text);
+		}
+
+		[Test]
 		public void SaveSettingsCopiesTheSystemIniByteForByte()
 		{
 			byte[] ini = {0x5b, 0x47, 0x65, 0x6e, 0x65, 0x72, 0x61, 0x6c, 0x5d, 0x0d, 0x0a, 0xe9, 0x0d, 0x0a};
