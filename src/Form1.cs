@@ -288,7 +288,6 @@ namespace OEMInfoSet
 				}
 				catch
 				{
-					oemImagePanel.BackgroundImage = null;
 					logBox.AppendText(Environment.NewLine + "Failed opening OEMInfo.ini backup.");
 				}
 			}

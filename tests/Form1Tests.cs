@@ -238,6 +238,16 @@ namespace OEMInfoSet.Tests
 			Click("loadButton", "backup.ini");
 			StringAssert.EndsWith("Couldn't load [General] info.", Find("logBox").Text);
 			Assert.AreEqual("", Find("vendorTextBox").Text + Find("modelTextBox").Text + Find("supportTextBox").Text);
+			// A backup that cannot be read leaves the system logo in the panel.
+			Picture(Logo, 30, 20, ImageFormat.Bmp);
+			form.Dispose();
+			Start();
+			using(new FileStream("backup.ini", FileMode.Open, FileAccess.Read, FileShare.None))
+			{
+				Click("loadButton", "backup.ini");
+			}
+			StringAssert.EndsWith("Failed opening OEMInfo.ini backup.", Find("logBox").Text);
+			Assert.IsNotNull(((Panel)Find("oemImagePanel")).BackgroundImage);
 		}
 
 		[Test]
