@@ -379,9 +379,10 @@ namespace OEMInfoSet
 						// the panel's Bitmap may hold the file open.
 						Image iImage = oemImagePanel.BackgroundImage;
 						oemImagePanel.BackgroundImage = null;
-						ImageConverter bc = new ImageConverter();
-						byte[] bImage = (byte[])bc.ConvertTo(iImage, typeof(byte[]));
-						bc = null;
+						// Encoded as a bitmap, whatever format the picture was loaded from.
+						MemoryStream bmpStream = new MemoryStream();
+						iImage.Save(bmpStream, ImageFormat.Bmp);
+						byte[] bImage = bmpStream.ToArray();
 						iImage.Dispose();
 						File.Delete(Environment.SystemDirectory + "\\OEMLogo.bmp");
 						File.WriteAllBytes(Environment.SystemDirectory + "\\OEMLogo.bmp", bImage);

@@ -253,14 +253,15 @@ namespace OEMInfoSet.Tests
 		[Test]
 		public void SaveWritesTheFieldsAndThePictureToTheSystemFiles()
 		{
-			Picture("in.bmp", 30, 20, ImageFormat.Bmp);
+			Picture("in.png", 30, 20, ImageFormat.Png);
 			Start();
 			Find("vendorTextBox").Text = "Acme";
 			Find("modelTextBox").Text = "X1";
 			Find("supportTextBox").Text = "Call us" + Environment.NewLine + "Mon-Fri";
-			Click("loadImageButton", "in.bmp");
+			Click("loadImageButton", "in.png");
 			Click("saveButton", "Yes");
 			CollectionAssert.AreEqual(SystemInfo, File.ReadAllLines(Ini));
+			Assert.AreEqual("BM", File.ReadAllText(Logo).Substring(0, 2));
 			Assert.AreEqual(new Size(30, 20), PictureSize(Logo));
 			Click("clearImageButton");
 			Click("saveButton", "Yes");
