@@ -114,6 +114,11 @@ namespace OEMInfoSet
 
 		void clearImageButton_Click(object sender, EventArgs e)
 		{
+			// Disposed, so that a Bitmap built from the system logo no longer holds it open.
+			if(oemImagePanel.BackgroundImage != null)
+			{
+				oemImagePanel.BackgroundImage.Dispose();
+			}
 			oemImagePanel.BackgroundImage = null;
 		}
 
@@ -129,6 +134,11 @@ namespace OEMInfoSet
 				{
 					if(File.Exists(imageDialog.FileName))
 					{
+						// The replaced image is disposed, as in clearImageButton_Click.
+						if(oemImagePanel.BackgroundImage != null)
+						{
+							oemImagePanel.BackgroundImage.Dispose();
+						}
 						oemImagePanel.BackgroundImage = new Bitmap(imageDialog.FileName);
 						// The panel is 180x120 and centers its image, so a larger image is shown
 						// clipped.
