@@ -237,12 +237,12 @@ namespace OEMInfoSet
 						{
 							if(oemInfo[0] == "[General]")
 							{
-								if(oemInfo[1].Substring(0, 13) == "Manufacturer=")
+								if(oemInfo[1].StartsWith("Manufacturer=", StringComparison.Ordinal))
 								{
 									vendorTextBox.Text = oemInfo[1].Substring(13);
 									if(oemInfo.Length > 2)
 									{
-										if(oemInfo[2].Substring(0,6) == "Model=")
+										if(oemInfo[2].StartsWith("Model=", StringComparison.Ordinal))
 										{
 											modelTextBox.Text = oemInfo[2].Substring(6);
 											if(oemInfo.Length > 4)
@@ -253,7 +253,7 @@ namespace OEMInfoSet
 													int currentLineCheck = 1;
 													for(int i = 0; i < howManyLines; i ++)
 													{
-														if(oemInfo[i + 5].Substring(0, 5 + currentLineCheck.ToString().Length) == "Line" + currentLineCheck.ToString() + "=")
+														if(oemInfo[i + 5].StartsWith("Line" + currentLineCheck.ToString() + "=", StringComparison.Ordinal))
 														{
 															supportTextBox.AppendText(oemInfo[i + 5].Substring(currentLineCheck.ToString().Length + 5) + Environment.NewLine);
 															currentLineCheck ++;
