@@ -174,11 +174,11 @@ namespace OEMInfoSet
 			{
 				try
 				{
-					FileStream imgSaveAddress;
-					imgSaveAddress = (FileStream)saveImageDialog.OpenFile();
-					oemImagePanel.BackgroundImage.Save(imgSaveAddress, ImageFormat.Bmp);
-					logBox.AppendText(Environment.NewLine + "Saved " + saveImageDialog.FileName);
-					imgSaveAddress.Close();
+					using(FileStream imgSaveAddress = (FileStream)saveImageDialog.OpenFile())
+					{
+						oemImagePanel.BackgroundImage.Save(imgSaveAddress, ImageFormat.Bmp);
+						logBox.AppendText(Environment.NewLine + "Saved " + saveImageDialog.FileName);
+					}
 				}
 				catch
 				{
