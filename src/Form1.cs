@@ -174,7 +174,7 @@ namespace OEMInfoSet
 			{
 				try
 				{
-					using(FileStream imgSaveAddress = (FileStream)saveImageDialog.OpenFile())
+					using(Stream imgSaveAddress = saveImageDialog.OpenFile())
 					{
 						oemImagePanel.BackgroundImage.Save(imgSaveAddress, ImageFormat.Bmp);
 						logBox.AppendText(Environment.NewLine + "Saved " + saveImageDialog.FileName);
